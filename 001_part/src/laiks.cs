@@ -115,10 +115,10 @@ public class laiks : MonoBehaviour
 			ScoreSystem.dziviba = 100;
 			DevilMove.ieksa = 0;
 		}
-		// Rounding an int changes nothing, so this fires while minutes is at most 1 and seconds is
-		// -1, 0 or 1. Minutes truncates toward zero, so it is 1 from 119.x down to 60 seconds left
-		// and 0 below that. Example: 61.5 seconds left gives minutes 1 and seconds 1.
-		if (minutes <= 1 && ((float)Math.Round((double)seconds) == -1f || (float)Math.Round((double)seconds) == 0f || (float)Math.Round((double)seconds) == 1f))
+		// Rounding an int changes nothing, so this fires while minutes is at most 0 and seconds is
+		// -1 or 0: as the countdown reaches 00:00 (under one second left) or crosses zero. Example:
+		// 61.5 seconds left gives minutes 1 and seconds 1, and the level still runs.
+		if (minutes <= 0 && ((float)Math.Round((double)seconds) == -1f || (float)Math.Round((double)seconds) == 0f))
 		{
 			// stop is set to 1 right after, so the level advances once per countdown end even
 			// though this branch runs on every frame.
