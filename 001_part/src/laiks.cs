@@ -625,11 +625,16 @@ public class laiks : MonoBehaviour
 		}
 	}
 
+	public virtual void JumpSkanjaPlay()
+	{
+		JumpSkanja.GetComponent<AudioSource>().Play();
+	}
+
 	public virtual void Main()
 	{
 		// The random delay and repeat interval are each picked once, when Main runs, and then stay
 		// fixed.
 		InvokeRepeating("SpokuSpawns", 0f, 20f);
-		InvokeRepeating("JumpSkanja", UnityEngine.Random.Range(5, 30), UnityEngine.Random.Range(5, 30));
+		InvokeRepeating("JumpSkanjaPlay", UnityEngine.Random.Range(5, 30), UnityEngine.Random.Range(5, 30));
 	}
 }
