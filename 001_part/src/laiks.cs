@@ -190,6 +190,7 @@ public class laiks : MonoBehaviour
 		// Time remaining is stored rather than an absolute time, because Time.time starts again
 		// with each session.
 		startTime = Time.time + (float)save;
+		Laiks();
 		textField = (Text)GetComponent(typeof(Text));
 		CurrentLvl = PlayerPrefs.GetInt("CurrentLvl", 0);
 		Loads = PlayerPrefs.GetInt("Loads", 0);
