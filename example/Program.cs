@@ -1,6 +1,7 @@
 // The host: builds the scene, then reads lines from standard input until it ends. "wait S" runs
 // S seconds of frames; "Object.Method" calls that public method of the script on the named object,
 // as a button or the player's action would. A status line follows each line.
+using System.Globalization;
 using System.Reflection;
 using UnityEngine;
 
@@ -9,13 +10,12 @@ var timer = objects["Timer"].GetComponent<laiks>();
 string line;
 while ((line = Console.ReadLine()) != null)
 {
-	var words = line.Trim().Split(' ', '.');
-	if (words.Length == 2 && words[0] == "wait" && float.TryParse(words[1], out var seconds))
+	if (line.Trim().Split(' ') is ["wait", var s] && float.TryParse(s, CultureInfo.InvariantCulture, out var seconds))
 	{
 		Scene.Wait(seconds);
 	}
-	else if (words.Length == 2 && objects.TryGetValue(words[0], out var target) && target.GetComponent<MonoBehaviour>() is { } script
-		&& script.GetType().GetMethod(words[1], Type.EmptyTypes) is { IsStatic: false } method)
+	else if (line.Trim().Split('.') is [var name, var call] && objects.TryGetValue(name, out var target) && target.GetComponent<MonoBehaviour>() is { } script
+		&& script.GetType().GetMethod(call, Type.EmptyTypes) is { IsStatic: false } method)
 	{
 		try
 		{
