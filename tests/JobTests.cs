@@ -104,6 +104,11 @@ public class JobTests
 	[Fact]
 	public void LoadInTheNextRunBringsBackWhatSaveStored()
 	{
+		File.Delete(Path.Combine(AppContext.BaseDirectory, "PlayerPrefs.txt"));
+		timer.Load();
+		Scene.Wait(1);
+		Assert.Equal((1, 0, 1), (laiks.LevelUp, ScoreSystem.myScore, laiks.Diena));
+		NewRun();
 		timer.Save();
 		Assert.Equal(600, PlayerPrefs.GetInt("save", 0));
 		StartDay();

@@ -183,10 +183,10 @@ public class laiks : MonoBehaviour
 
 	public virtual void Load()
 	{
-		// With no saved data, save is 0 and the restored countdown has already ended. LevelUp,
-		// CurrentLvl and Diena then also default to 0, not their start values.
-		save = PlayerPrefs.GetInt("save", 0);
-		LevelUp = PlayerPrefs.GetInt("MyLevel", 0);
+		// With no saved data, save is a full 600 seconds, as Save stores for an ended countdown, and
+		// LevelUp, CurrentLvl and Diena default to their start values.
+		save = PlayerPrefs.GetInt("save", 600);
+		LevelUp = PlayerPrefs.GetInt("MyLevel", 1);
 		// Time remaining is stored rather than an absolute time, because Time.time starts again
 		// with each session.
 		startTime = Time.time + (float)save;
@@ -194,7 +194,7 @@ public class laiks : MonoBehaviour
 		textField = (Text)GetComponent(typeof(Text));
 		CurrentLvl = PlayerPrefs.GetInt("CurrentLvl", 0);
 		Loads = PlayerPrefs.GetInt("Loads", 0);
-		Diena = PlayerPrefs.GetInt("Diena", 0);
+		Diena = PlayerPrefs.GetInt("Diena", 1);
 		stop = PlayerPrefs.GetInt("stop", 0);
 	}
 
