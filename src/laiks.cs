@@ -95,7 +95,7 @@ public class laiks : MonoBehaviour
 		// The countdown ends 600 seconds (ten minutes) after this call, so guiTime starts near 600
 		// and falls toward zero.
 		startTime = Time.time + 600f;
-		textField = (Text)GetComponent(typeof(Text));
+		textField = GetComponent<Text>();
 		Laiks();
 		stop = 0;
 	}
@@ -115,10 +115,10 @@ public class laiks : MonoBehaviour
 			ScoreSystem.dziviba = 100;
 			DevilMove.ieksa = 0;
 		}
-		// Rounding an int changes nothing, so this fires while minutes is at most 0 and seconds is
-		// -1 or 0: as the countdown reaches 00:00 (under one second left) or crosses zero. Example:
-		// 61.5 seconds left gives minutes 1 and seconds 1, and the level still runs.
-		if (minutes <= 0 && ((float)Math.Round((double)seconds) == -1f || (float)Math.Round((double)seconds) == 0f))
+		// This fires while minutes is at most 0 and seconds is -1 or 0: as the countdown reaches
+		// 00:00 (under one second left) or crosses zero. Example: 61.5 seconds left gives minutes 1
+		// and seconds 1, and the level still runs.
+		if (minutes <= 0 && (seconds == -1 || seconds == 0))
 		{
 			// stop is set to 1 right after, so the level advances once per countdown end even
 			// though this branch runs on every frame.
@@ -189,9 +189,9 @@ public class laiks : MonoBehaviour
 		LevelUp = PlayerPrefs.GetInt("MyLevel", 1);
 		// Time remaining is stored rather than an absolute time, because Time.time starts again
 		// with each session.
-		startTime = Time.time + (float)save;
+		startTime = Time.time + save;
 		Laiks();
-		textField = (Text)GetComponent(typeof(Text));
+		textField = GetComponent<Text>();
 		CurrentLvl = PlayerPrefs.GetInt("CurrentLvl", 0);
 		Loads = PlayerPrefs.GetInt("Loads", 0);
 		Diena = PlayerPrefs.GetInt("Diena", 1);

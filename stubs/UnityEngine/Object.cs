@@ -62,8 +62,6 @@ namespace UnityEngine
 
 		public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 
-		public Component GetComponent(Type type) => components.FirstOrDefault(type.IsInstanceOfType);
-
 		/// <summary>The first active object in the scene of that name, or null.</summary>
 		public static GameObject Find(string name) => Engine.scene.FirstOrDefault(g => g.activeSelf && g.name == name);
 	}
@@ -75,8 +73,6 @@ namespace UnityEngine
 		public Transform transform => gameObject.transform;
 
 		public T GetComponent<T>() => gameObject.GetComponent<T>();
-
-		public Component GetComponent(Type type) => gameObject.GetComponent(type);
 
 		internal Component CopyTo(GameObject g)
 		{
