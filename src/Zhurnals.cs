@@ -37,32 +37,28 @@ public class Zhurnals : MonoBehaviour
 		this.lapa1.gameObject.SetActive(false);
 		// Takes the first AudioSource on SavaksanasSkanja's object; Play restarts a clip still
 		// sounding.
-		AudioSource  audio= (( Component)  this.SavaksanasSkanja).GetComponent<AudioSource>() ;
-		 audio.Play();
+		this.SavaksanasSkanja.GetComponent<AudioSource>().Play();
 		this.lapa2.gameObject.SetActive(true);
 	}
 	
 	public virtual void Lapa2()
 	{
 		this.lapa2.gameObject.SetActive(false);
-		AudioSource  audio=  (( Component)  this.SavaksanasSkanja).GetComponent<AudioSource>() ;
-		 audio.Play();
+		this.SavaksanasSkanja.GetComponent<AudioSource>().Play();
 		this.lapa3.gameObject.SetActive(true);
 	}
 	
 	public virtual void Lapa3()
 	{
 		this.lapa3.gameObject.SetActive(false);
-		AudioSource  audio=  (( Component)  this.SavaksanasSkanja).GetComponent<AudioSource>() ;
-		 audio.Play();
+		this.SavaksanasSkanja.GetComponent<AudioSource>().Play();
 		this.lapa4.gameObject.SetActive(true);
 	}
 	
 	public virtual void Lapa4()
 	{
 		this.lapa4.gameObject.SetActive(false);
-		AudioSource  audio=  (( Component)  this.SavaksanasSkanja).GetComponent<AudioSource>() ;
-		 audio.Play();
+		this.SavaksanasSkanja.GetComponent<AudioSource>().Play();
 		this.lapa5.gameObject.SetActive(true);
 	}
 	
@@ -70,8 +66,7 @@ public class Zhurnals : MonoBehaviour
 	{
 		// Hides the whole journal rather than page five, so lapa5 stays active beneath it.
 		this.zhurnals.gameObject.SetActive(false);
-		AudioSource  audio=  (( Component)  this.SavaksanasSkanja).GetComponent<AudioSource>() ;
-		 audio.Play();
+		this.SavaksanasSkanja.GetComponent<AudioSource>().Play();
 		this.CollectPages.gameObject.SetActive(true);
 	}
 	
