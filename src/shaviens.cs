@@ -22,7 +22,7 @@ public class shaviens : MonoBehaviour
 		if (!(Vector3.Distance(base.transform.position, Player.position) < 6f))
 		{
 			Instantiate(saviens);
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(gameObject);
 		}
 	}
 

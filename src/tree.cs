@@ -18,7 +18,7 @@ public class tree : MonoBehaviour
 
 	public virtual void Update()
 	{
-		base.transform.LookAt(new Vector3(Player.transform.position.x, Player.transform.position.y, Player.transform.position.z));
+		base.transform.LookAt(Player.position);
 	}
 
 	public virtual void Main()
