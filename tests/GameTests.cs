@@ -5,10 +5,10 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// One test a job, through the scene as the example host lays it out and the stand-in's frames.
-/// What a player sees or hears is read from the printed lines.
+/// One test for each thing the game does, through the scene as the example host lays it out and
+/// the stand-in's frames. What a player sees or hears is read from the printed lines.
 /// </summary>
-public class JobTests
+public class GameTests
 {
 	readonly StringWriter log = new StringWriter();
 
@@ -16,7 +16,7 @@ public class JobTests
 
 	laiks timer;
 
-	public JobTests()
+	public GameTests()
 	{
 		Console.SetOut(log);
 		NewRun();
